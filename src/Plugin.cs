@@ -30,8 +30,6 @@ public class Plugin : BaseUnityPlugin
     {
         Logger.LogInfo("Currently in scene: " + SceneManager.GetActiveScene().name);
 
-        // Every load of this scene adds another ModUpdater object, and DontDestroyOnLoad keeps
-        // each one alive, so reentering the hub starts another search.
         if (scene.name == "scene-tower")
         {
             GameObject obj = new("ModUpdater");

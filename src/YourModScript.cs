@@ -30,6 +30,7 @@ public class YourModScript : MonoBehaviour
                 
                 if(asgd == null) {
                     Debug.LogError("[LargerChestRange] I didnt find the object to change stuff, so the mod wont work. Sorry!");
+                    Destroy(gameObject);
                     yield break;
                 }
             }
@@ -39,6 +40,7 @@ public class YourModScript : MonoBehaviour
         // hub loads again.
         asgd.connectionAreaWidth = Plugin.configRange.Value;
         asgd.arcHeight = 3;
+        Destroy(gameObject);
     }
     
     

@@ -16,6 +16,7 @@ public class Object
     public HideFlags hideFlags;
     public Object() => live.Add(this);
     public static void DontDestroyOnLoad(Object target) => target.kept = true;
+    public static void Destroy(Object obj) => live.RemoveAll(o => o == obj || (o as Component)?.gameObject == obj);
 }
 
 public class GameObject : Object

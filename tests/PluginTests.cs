@@ -46,5 +46,6 @@ public class PluginTests
         var elsewhere = Storage();
         Time.Pass(20);
         Assert.Equal(0, elsewhere.connectionAreaWidth);
+        Assert.Empty(Resources.FindObjectsOfTypeAll<YourModScript>());
     }
 }
