@@ -16,7 +16,7 @@ public class Plugin : BaseUnityPlugin
     private void Awake()
     {
         configRange = Config.Bind("General", "Range", 6, "How far workbenches can see chests");
-        Logger.LogInfo($"Plugin WWAG_LargerChestRange is loaded!");
+        Logger.LogInfo($"Plugin {PluginInfo.PLUGIN_GUID} is loaded!");
     }
 
     void OnEnable()
