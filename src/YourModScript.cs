@@ -17,8 +17,7 @@ public class YourModScript : MonoBehaviour
         // appear; two retries three seconds apart give up after about eleven seconds.
         yield return new WaitForSeconds(5);
         Debug.Log("[LargerChestRange] Looking for object");
-        AdditionalStorageGameData asgd;
-        asgd = FindComponentInDontSaveObjects();
+        AdditionalStorageGameData asgd = FindComponentInDontSaveObjects();
         if(asgd == null) {
             Debug.LogError("[LargerChestRange] I didnt find the object to change stuff, will try again in 3 seconds");
             yield return new WaitForSeconds(3);
